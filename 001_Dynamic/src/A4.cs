@@ -1,0 +1,9 @@
+namespace Dynamic
+{
+	/// <summary>
+	/// Empty variant of A; its concrete type alone selects the Visit overload.
+	/// </summary>
+	public class A4 : A
+	{
+	}
+}

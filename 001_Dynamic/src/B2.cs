@@ -1,0 +1,9 @@
+namespace Dynamic
+{
+	/// <summary>
+	/// Empty variant of B; its concrete type alone selects the Visit overload.
+	/// </summary>
+	public class B2 : B
+	{
+	}
+}
