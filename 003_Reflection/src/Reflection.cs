@@ -6,6 +6,10 @@ using System.Reflection;
 
 namespace Reflection
 {
+    public abstract class A
+    {
+    }
+
     // Concrete descendants for the first parameter
     public class A1 : A
     {
@@ -27,6 +31,10 @@ namespace Reflection
     {
     }
 
+    public abstract class B
+    {
+    }
+
     // Concrete descendants for the second parameter
     public class B1 : B
     {
@@ -45,6 +53,10 @@ namespace Reflection
     }
 
     public class B5 : B
+    {
+    }
+
+    public abstract class C
     {
     }
 

@@ -1,0 +1,9 @@
+namespace Dynamic
+{
+	/// <summary>
+	/// Base of the C variants; Dispatcher.Accept takes it, and only the concrete type picks a Visit.
+	/// </summary>
+	public abstract class C
+	{
+	}
+}
