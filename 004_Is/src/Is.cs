@@ -1,5 +1,12 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+
 namespace Is
 {
+    public abstract class A { }
+    public abstract class B { }
+    public abstract class C { }
     /// <summary>
     /// The five A kinds derive directly from A and not from one another, so an object passes at
     /// most one of the "a is" tests below. They are not sealed, so an instance of a type derived
@@ -657,6 +664,758 @@ namespace Is
             // Reached when a is null or none of A1 to A5. Also reached when b or c is null or
             // fails every test in its family.
             return 0L;
+        }
+    }
+
+    /// <summary>
+    /// One Visit overload for each of the 125 exact triples that Dispatcher.Accept casts its arguments
+    /// to, and no wider one, so a missing overload fails the build instead of being replaced silently.
+    /// </summary>
+    public class Multimethod
+    {
+        /// <summary>
+        /// Shared by every overload, so each returns the running count of dispatches in the process.
+        /// </summary>
+        private static long callCount;
+
+        public static long Visit(A1 a, B1 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B1 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B1 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B1 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B1 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B2 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B2 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B2 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B2 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B2 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B3 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B3 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B3 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B3 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B3 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B4 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B4 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B4 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B4 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B4 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B5 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B5 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B5 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B5 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A1 a, B5 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B1 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B1 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B1 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B1 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B1 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B2 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B2 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B2 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B2 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B2 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B3 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B3 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B3 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B3 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B3 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B4 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B4 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B4 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B4 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B4 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B5 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B5 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B5 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B5 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A2 a, B5 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B1 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B1 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B1 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B1 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B1 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B2 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B2 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B2 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B2 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B2 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B3 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B3 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B3 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B3 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B3 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B4 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B4 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B4 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B4 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B4 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B5 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B5 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B5 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B5 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A3 a, B5 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B1 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B1 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B1 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B1 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B1 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B2 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B2 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B2 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B2 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B2 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B3 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B3 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B3 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B3 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B3 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B4 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B4 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B4 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B4 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B4 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B5 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B5 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B5 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B5 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A4 a, B5 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B1 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B1 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B1 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B1 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B1 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B2 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B2 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B2 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B2 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B2 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B3 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B3 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B3 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B3 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B3 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B4 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B4 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B4 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B4 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B4 b, C5 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B5 b, C1 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B5 b, C2 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B5 b, C3 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B5 b, C4 c)
+        {
+            return ++callCount;
+        }
+
+        public static long Visit(A5 a, B5 b, C5 c)
+        {
+            return ++callCount;
+        }
+    }
+
+    /// <summary>
+    /// Times iterations x n^3 dispatches over one instance of each class numbered 1 to n. The arrays
+    /// are static, so each Measure call replaces the data that every instance sees.
+    /// </summary>
+    public class PerformanceTest
+    {
+        private static A[] aS;
+        private static B[] bS;
+        private static C[] cS;
+
+        public double LastMeasuredPeakWorkingSet { get; private set; }
+
+        public double LastMeasuredElapsedTime { get; private set; }
+
+        /// <summary>
+        /// Numbers 1 to 5 name a class; any other throws inside the try, is printed and gives null.
+        /// </summary>
+        private static A CreateFirstParameterInstance(int numberOfInstance)
+        {
+            try
+            {
+                var type = Type.GetType(typeof(PerformanceTest).Namespace + ".A" + numberOfInstance, true);
+                return (A)Activator.CreateInstance(type);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception);
+            }
+            return null;
+        }
+
+        private static B CreateSecondParameterInstance(int numberOfInstance)
+        {
+            try
+            {
+                var type = Type.GetType(typeof(PerformanceTest).Namespace + ".B" + numberOfInstance, true);
+                return (B)Activator.CreateInstance(type);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception);
+            }
+            return null;
+        }
+
+        private static C CreateThirdParameterInstance(int numberOfInstance)
+        {
+            try
+            {
+                var type = Type.GetType(typeof(PerformanceTest).Namespace + ".C" + numberOfInstance, true);
+                return (C)Activator.CreateInstance(type);
+            }
+            catch (Exception exception)
+            {
+                Console.WriteLine(exception);
+            }
+            return null;
+        }
+
+        private static void BuildData(int numberOfClassesInHierarchy)
+        {
+            var listA = new List<A>();
+            for (var i = 1; i <= numberOfClassesInHierarchy; i++)
+            {
+                listA.Add(CreateFirstParameterInstance(i));
+            }
+            aS = listA.ToArray();
+
+            var listB = new List<B>();
+            for (var i = 1; i <= numberOfClassesInHierarchy; i++)
+            {
+                listB.Add(CreateSecondParameterInstance(i));
+            }
+            bS = listB.ToArray();
+
+            var listC = new List<C>();
+            for (var i = 1; i <= numberOfClassesInHierarchy; i++)
+            {
+                listC.Add(CreateThirdParameterInstance(i));
+            }
+            cS = listC.ToArray();
+        }
+
+        /// <summary>
+        /// Only the last result is returned, which is the running call count.
+        /// </summary>
+        private long Run(int iterations)
+        {
+            long result = 0;
+            foreach (var a in aS)
+                foreach (var b in bS)
+                    foreach (var c in cS)
+                        for (var i = 0; i < iterations; i++)
+                            result = Dispatcher.Accept(a, b, c);
+            return result;
+        }
+
+        /// <summary>
+        /// The data is built before the clock starts, so instance creation is not timed. The time is
+        /// stored in seconds and the peak working set of the whole process in KB.
+        /// </summary>
+        public long Measure(int iterations, int numberOfClassesInHierarchy)
+        {
+            BuildData(numberOfClassesInHierarchy);
+
+            DateTime start = DateTime.Now;
+            long result = Run(iterations);
+            DateTime end = DateTime.Now;
+            LastMeasuredElapsedTime = end.Subtract(start).TotalSeconds;
+
+            LastMeasuredPeakWorkingSet = PreciseMeasurements.PreciseMeasurements.GetPeakMemoryUsage(Process.GetCurrentProcess().ProcessName + ".exe") / 1024d;
+            return result;
         }
     }
 }
