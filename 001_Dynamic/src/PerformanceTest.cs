@@ -122,13 +122,12 @@ namespace Dynamic
 			PreciseMeasurements.HiPerfTimer timer = new HiPerfTimer();
 
 			LastMeasuredElapsedTime = 0;
-			// Wall-clock time is used here; the created timer plays no part in the measurement.
-			DateTime dtBegin = DateTime.Now;
+			timer.Start();
 
 			result = Run(iterations);
 
-			DateTime dtFinish = DateTime.Now;
-			LastMeasuredElapsedTime += dtFinish.Subtract(dtBegin).TotalSeconds;
+			timer.Stop();
+			LastMeasuredElapsedTime += timer.ElapsedMilliseconds / 1000d;
 			LastMeasuredPeakWorkingSet =
 				PreciseMeasurements.PreciseMeasurements.GetPeakMemoryUsage(
 					Process.GetCurrentProcess().ProcessName + ".exe") / 1024d;

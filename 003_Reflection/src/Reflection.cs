@@ -904,13 +904,11 @@ namespace Reflection
             // alone rather than a sum across calls.
             this.LastMeasuredElapsedTime = 0;
 
-            // Wall-clock time is taken from DateTime.Now, whose resolution is coarse, so very
-            // short runs may read as zero.
-            DateTime start = DateTime.Now;
+            elapsedTimeProbe.Start();
             call = Run(iterations);
-            DateTime end = DateTime.Now;
+            elapsedTimeProbe.Stop();
             // Use info more precise than milliseconds
-            this.LastMeasuredElapsedTime += end.Subtract(start).TotalSeconds;
+            this.LastMeasuredElapsedTime += elapsedTimeProbe.ElapsedMilliseconds / 1000d;
 
             // The peak figure is divided by 1024 for the stored value; it is looked up by the
             // current process name with ".exe" appended, so it reflects the whole process, not

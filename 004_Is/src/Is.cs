@@ -1409,10 +1409,11 @@ namespace Is
         {
             BuildData(numberOfClassesInHierarchy);
 
-            DateTime start = DateTime.Now;
+            var timer = new PreciseMeasurements.HiPerfTimer();
+            timer.Start();
             long result = Run(iterations);
-            DateTime end = DateTime.Now;
-            LastMeasuredElapsedTime = end.Subtract(start).TotalSeconds;
+            timer.Stop();
+            LastMeasuredElapsedTime = timer.ElapsedMilliseconds / 1000d;
 
             LastMeasuredPeakWorkingSet = PreciseMeasurements.PreciseMeasurements.GetPeakMemoryUsage(Process.GetCurrentProcess().ProcessName + ".exe") / 1024d;
             return result;

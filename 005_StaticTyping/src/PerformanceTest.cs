@@ -141,12 +141,12 @@ namespace StaticTyping
             var hpt = new HPTimer();
 
             LastMeasuredElapsedTime = 0;
-            var started = DateTime.Now;
+            hpt.Start();
 
             result = Run(iterations);
 
-            var ended = DateTime.Now;
-            LastMeasuredElapsedTime = LastMeasuredElapsedTime + (ended.Subtract(started)).TotalSeconds;
+            hpt.Stop();
+            LastMeasuredElapsedTime = LastMeasuredElapsedTime + hpt.ElapsedMilliseconds / 1000d;
 
             // The lookup uses the process name plus ".exe". The returned value is divided by 1024
             // before it is stored.

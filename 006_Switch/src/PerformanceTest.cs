@@ -109,10 +109,11 @@ namespace Switch
         {
             BuildData(numberOfClassesInHierarchy);
 
-            DateTime start = DateTime.Now;
+            var timer = new PreciseMeasurements.HiPerfTimer();
+            timer.Start();
             long result = Run(iterations);
-            DateTime end = DateTime.Now;
-            LastMeasuredElapsedTime = end.Subtract(start).TotalSeconds;
+            timer.Stop();
+            LastMeasuredElapsedTime = timer.ElapsedMilliseconds / 1000d;
 
             LastMeasuredPeakWorkingSet = PreciseMeasurements.PreciseMeasurements.GetPeakMemoryUsage(Process.GetCurrentProcess().ProcessName + ".exe") / 1024d;
             return result;
