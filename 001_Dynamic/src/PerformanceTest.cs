@@ -73,27 +73,27 @@ namespace Dynamic
 
 		private static void BuildData(int numberOfClassesInHierarchy)
 		{
-			IList<A> collection = new List<A>();
+			IList<A> listA = new List<A>();
 			// Indices start at one to match the class suffixes.
 			for (var i = 1; i <= numberOfClassesInHierarchy; i++)
 			{
-				collection.Add(CreateFirstParameterInstance(i));
+				listA.Add(CreateFirstParameterInstance(i));
 			}
-			aS = collection.ToArray();
+			aS = listA.ToArray();
 
-			IList<B> collection2 = new List<B>();
+			IList<B> listB = new List<B>();
 			for (var j = 1; j <= numberOfClassesInHierarchy; j++)
 			{
-				collection2.Add(CreateSecondParameterInstance(j));
+				listB.Add(CreateSecondParameterInstance(j));
 			}
-			bS = collection2.ToArray();
+			bS = listB.ToArray();
 
-			IList<C> collection3 = new List<C>();
+			IList<C> listC = new List<C>();
 			for (var k = 1; k <= numberOfClassesInHierarchy; k++)
 			{
-				collection3.Add(CreateThirdParameterInstance(k));
+				listC.Add(CreateThirdParameterInstance(k));
 			}
-			cS = collection3.ToArray();
+			cS = listC.ToArray();
 		}
 
 		private long Run(int iterations)
