@@ -92,11 +92,11 @@ namespace Reflection
             // GetMethod matches on the exact runtime types of all three arguments, so each call
             // resolves to the one Visit overload written for that combination; a null argument
             // throws here because GetType is called on it.
-            var firstMethod = typeof(Multimethod).GetMethod("Visit", new Type[] { a.GetType(), b.GetType(), c.GetType() });
+            var visitMethod = typeof(Multimethod).GetMethod("Visit", new Type[] { a.GetType(), b.GetType(), c.GetType() });
 
             // A combination with no matching overload is not an error: the call is counted as
             // routed to nothing and yields zero instead of the running count.
-            if (firstMethod == null)
+            if (visitMethod == null)
             {
                 return 0;
             }
@@ -105,7 +105,7 @@ namespace Reflection
                 // Visit is static, so the target object passed to Invoke is ignored; the boxed
                 // long result is unboxed back to long, and a Visit with any other return type
                 // would throw on this cast.
-                return (long)firstMethod.Invoke(typeof(Multimethod), new object[] { a, b, c });
+                return (long)visitMethod.Invoke(typeof(Multimethod), new object[] { a, b, c });
             }
         }
     }
